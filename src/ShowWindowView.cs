@@ -1,0 +1,8 @@
+using UnityEngine;
+using Games.UnityBall.Entity;
+using LitJson;
+
+public class ShowWindowView : MonoBehaviour
+{
+
+}
