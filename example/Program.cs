@@ -1,6 +1,6 @@
-// The start of the game scripts: it does the engine's part and no more. It builds the scene, then reads
-// clicks from standard input, one a line, "<object> <method>" (as an NGUI button sends its message),
-// plays a frame after each and prints what the screen shows.
+// The start of the game scripts: it does the engine's part and no more. It starts the game server's stand-in
+// at RequestHelper's server address, builds the scene, then reads clicks from standard input, one a line,
+// "<object> <method>" (as an NGUI button sends its message), plays a frame after each and prints the screen.
 using System;
 using UnityEngine;
 
@@ -8,6 +8,7 @@ class Program
 {
     static void Main()
     {
+        GameServer.Start(RequestHelper.ServerUrl);
         Scene scene = Scene.Build();
         Engine.Frame();
         scene.Print();

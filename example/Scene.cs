@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The scene that the game scripts expect, built in code as the Unity editor holds it, with the public
-/// fields the scripts use wired. Settings and shop start shown; the gift pack, message box and zhanghao hidden.
+/// The scene the scripts expect, with the fields they use wired; settings and shop start shown.
 /// </summary>
 public class Scene
 {
@@ -78,9 +77,6 @@ public class Scene
         return s;
     }
 
-    /// <summary>
-    /// Prints the shown labels and sprites, spPoint's x, the music and the player's coins.
-    /// </summary>
     public void Print()
     {
         foreach (GameObject g in objects.FindAll(g => g.activeInHierarchy))

@@ -27,8 +27,7 @@ public class BaseScript : MonoBehaviour
     /// <summary>
     /// 带会话cookie请求服务器，应答的JSON转成T交给callback；请求失败时提示玩家
     /// </summary>
-    /// <param name="isShowLoading">没有加载界面，不用</param>
-    /// <param name="isShowError">请求失败时是否提示</param>
+    /// <param name="isShowError">请求失败时是否提示；没有加载界面，isShowLoading不用</param>
     public void RequestCookie<T>(string url, RequestHelper.RequestCallback<T> callback, bool isShowLoading = false, bool isShowError = true)
     {
         T info;

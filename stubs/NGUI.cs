@@ -9,7 +9,6 @@ public class UISprite : UIWidget { public string spriteName = ""; }
 
 public class UIInput : MonoBehaviour { }
 
-/// <summary>Scales a panel in NGUI; with nothing drawn here, playing only enables it.</summary>
 public class TweenScale : MonoBehaviour
 {
     public void ResetToBeginning() { }

@@ -1,6 +1,5 @@
-// Stand-in for the Unity engine (UnityEngine): only the members the game scripts use, and the engine's part
-// they rely on: objects found by name, SetActive / AddComponent sending the scripts' messages, SendMessage,
-// and Engine.Frame, which plays one frame. It renders nothing.
+// Stand-in for the Unity engine (UnityEngine): the members the game scripts use and the engine's part they rely
+// on, with Engine.Frame playing one frame. It renders nothing.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,7 +21,7 @@ namespace UnityEngine
         public override string ToString() => $"RGBA({r}, {g}, {b}, {a})";
     }
 
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
     public static class Application
     {
@@ -72,7 +71,6 @@ namespace UnityEngine
             scene.Add(this);
         }
 
-        /// <summary>Finds a shown object only, as the engine does.</summary>
         public static GameObject Find(string name) => scene.Find(g => g.name == name && g.activeInHierarchy);
 
         public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
@@ -102,10 +100,8 @@ namespace UnityEngine
         internal IEnumerable<MonoBehaviour> Scripts() => components.OfType<MonoBehaviour>().Where(s => s.enabled);
     }
 
-    /// <summary>The engine's own loop, which a Unity player runs by itself.</summary>
     public static class Engine
     {
-        /// <summary>Plays one frame: Start once, then Update and LateUpdate on the shown, enabled scripts.</summary>
         public static void Frame()
         {
             MonoBehaviour[] scripts = GameObject.scene.Where(g => g.activeInHierarchy).SelectMany(g => g.Scripts()).ToArray();
@@ -114,7 +110,7 @@ namespace UnityEngine
             foreach (MonoBehaviour s in scripts) Send(s, "LateUpdate");
         }
 
-        /// <summary>Destroys the scene's objects, as loading another scene does: shown scripts get OnDisable.</summary>
+        /// <summary>Destroys the scene, as loading another one does.</summary>
         public static void Unload()
         {
             foreach (GameObject g in GameObject.scene.ToArray()) g.SetActive(false);

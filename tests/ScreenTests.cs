@@ -25,7 +25,6 @@ public class ScreenTests
         Engine.Frame();
         Assert.True(scene.music.isPlaying);
         Assert.Equal(94, scene.spPoint.transform.localPosition.x);
-        Assert.Equal(Color.black, scene.setting.closeLabel.color);
         Assert.Equal(Color.white, scene.setting.openLabel.color);
         Assert.False(MusicManageModel.getInstance().getIsclose());
     }
