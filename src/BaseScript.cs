@@ -27,7 +27,7 @@ public class BaseScript : MonoBehaviour
     /// <summary>
     /// 带会话cookie请求服务器，应答的JSON转成T交给callback；请求失败时提示玩家
     /// </summary>
-    /// <param name="isShowError">请求失败时是否提示；没有加载界面，isShowLoading不用</param>
+    /// <param name="isShowLoading">没有加载界面，两个标志都不用</param>
     public void RequestCookie<T>(string url, RequestHelper.RequestCallback<T> callback, bool isShowLoading = false, bool isShowError = true)
     {
         T info;
@@ -38,10 +38,7 @@ public class BaseScript : MonoBehaviour
         catch (Exception e)
         {
             print(url + " " + e.Message);
-            if (isShowError)
-            {
-                ShowMessage("网络连接失败，请稍后再试！");
-            }
+            ShowMessage("网络连接失败，请稍后再试！");
             return;
         }
         callback(info);
