@@ -205,18 +205,18 @@ public class ShopView : BaseScript
             }
             for (var i = 0; i < info.List.Count; i++)
             {
-                UserBallInfo pp = new UserBallInfo();
-                pp.Speed = info.List[i].Speed;
-                pp.BallId = info.List[i].BallId;
-                pp.Level = info.List[i].Level;
-                pp.LockLevel = info.List[i].LockLevel;
-                pp.Accurate = info.List[i].Accurate;
-                pp.NextIntensifyCoin = info.List[i].NextIntensifyCoin;
-                pp.Status = info.List[i].Status;
-                pp.MaxAccurate = info.List[i].MaxAccurate;
-                pp.MaxSpeed = info.List[i].MaxSpeed;
-                list.Add(pp);
-                if (pp.Status == 1)
+                UserBallInfo userInfo = new UserBallInfo();
+                userInfo.Speed = info.List[i].Speed;
+                userInfo.BallId = info.List[i].BallId;
+                userInfo.Level = info.List[i].Level;
+                userInfo.LockLevel = info.List[i].LockLevel;
+                userInfo.Accurate = info.List[i].Accurate;
+                userInfo.NextIntensifyCoin = info.List[i].NextIntensifyCoin;
+                userInfo.Status = info.List[i].Status;
+                userInfo.MaxAccurate = info.List[i].MaxAccurate;
+                userInfo.MaxSpeed = info.List[i].MaxSpeed;
+                list.Add(userInfo);
+                if (userInfo.Status == 1)
                 {
                     BasketBallModel.getInstance().setCurrentBallIndex(i + 1);//当前装备的篮球
                 }
